@@ -11,7 +11,7 @@ using System.Collections;
 
 public class Scene_11 : MonoBehaviour {
 	void Start () {
-		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BOTTOM);
+		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.Bottom);
 		// Fixes the main camera to a 3:2 width-to-height ratio whatever the device screen.
 		Camera.main.aspect = 1.5f;
 		StartCoroutine (Start_Action ());

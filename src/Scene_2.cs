@@ -13,7 +13,7 @@ using System.Collections;
 public class Scene_2 : MonoBehaviour {
 
 	void Start(){
-		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.TOP);
+		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.Top);
 		Camera.main.aspect = 1.5f;
 		// Each cloud's loop time is 1 s longer than the last (5.7 s to 10.7 s) toward the same x,
 		// so they travel at different speeds and drift apart.

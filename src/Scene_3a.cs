@@ -11,7 +11,7 @@ using System.Collections;
 
 public class Scene_3a : MonoBehaviour {
 	void Start () {
-		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.TOP);
+		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.Top);
 		Camera.main.aspect = 1.5f;
 		StartCoroutine (Start_Action ());
 	}

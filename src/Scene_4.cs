@@ -33,7 +33,7 @@ public class Scene_4 : MonoBehaviour {
 	/// animations.
 	/// </summary>
 	void Start () {
-		TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.BottomCenter);
+		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BottomCenter);
 		// Forces a 3:2 aspect so the hard-coded local positions below line up on every screen.
 		Camera.main.aspect = 1.5f;
 		// The h_P outlines pulse between their start and these points without end. Each is shown

@@ -9,7 +9,7 @@ public class Scene_5 : MonoBehaviour {
 	void Start () {
         // The camera aspect is fixed at 1.5, so every position below is in units laid out for a
         // 3:2 view.
-        DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.topOfScreen); Camera.main.aspect = 1.5f;
+        DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.Top); Camera.main.aspect = 1.5f;
         // Slides the button group into view; Shop_Position later moves the same object out to x
         // 19.
         iTween.MoveTo(GameObject.Find("Button"), iTween.Hash("x", 10.67f, "y", 0.03f, "time", 2.7f, "easetype", iTween.EaseType.linear, "islocal", true));
