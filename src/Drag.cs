@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 
 /// <summary>
 /// Lets the player pull this object with the finger: while it is dragged it follows the pointer on

@@ -114,10 +114,9 @@ public class JobTests
 		Assert.Equal("Scene_3a", Play.Scene);
 	}
 
-	[Fact]
-	public void Car_ride_drives_the_background_there_and_back()
+	// The ride of Scene_1 and Scene_11: tyres and car sound, the background there and back, Next.
+	static void Ride()
 	{
-		Play.Start(1);
 		Play.Do("wait 0.3");
 		Assert.True(Play.Obj("cars").GetComponent<AudioSource>().isPlaying);
 		Assert.True(Play.Obj("car_T_1").transform.eulerAngles.z < 0);
@@ -128,6 +127,13 @@ public class JobTests
 		Play.At("BackGround", 0, 0);
 		Play.Do("wait 2.7");
 		Play.At("Next", -6, -1.5);
+	}
+
+	[Fact]
+	public void Car_ride_drives_the_background_there_and_back()
+	{
+		Play.Start(1);
+		Ride();
 		Play.Leads("Next Next_Btn", 2, "Scene_2");
 	}
 
@@ -349,12 +355,7 @@ public class JobTests
 	public void Last_ride_returns_to_the_menu()
 	{
 		Play.Start(11);
-		Play.Do("wait 0.3");
-		Assert.True(Play.Obj("cars").GetComponent<AudioSource>().isPlaying);
-		Play.Do("wait 7.02");
-		Play.At("BackGround", -19.18, 0);
-		Play.Do("wait 9.9");
-		Play.At("Next", -6, -1.5);
+		Ride();
 		Play.Leads("Next Next_Btn", 12, "Main");
 	}
 
