@@ -92,8 +92,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 
-		public override string name { get => gameObject.name; set => gameObject.name = value; }
-
 		public Transform transform => gameObject.transform;
 
 		public T GetComponent<T>() where T : Component, new()
