@@ -32,15 +32,15 @@ public static class Player
 		Engine.Scenes = new (string, Action)[] {
 			("Main", Menu),
 			("Scene_1", () => Script<Scene_1>("Scene_1")),
-			("Scene_2", () => Script<Scene_2>("Scene_2")),
+			("Scene_2", Storm),
 			("Scene_3a", Poles),
 			("Scene_3b", () => Script<Scene_3b>("Scene_3b")),
 			("Scene_4", House),
-			("Scene_5", () => Script<Scene_5>("Scene_5")),
-			("Scene_6", () => Script<Scene_6>("Scene_6")),
-			("Scene_7", () => Script<Scene_7>("Scene_7")),
+			("Scene_5", () => { Script<Scene_5>("Scene_5"); Off("Hammer_Btn", "Shop_Btn"); }),
+			("Scene_6", () => Trench<Scene_6>("Scene_6")),
+			("Scene_7", () => { Trench<Scene_7>("Scene_7"); Off("water_off"); }),
 			("Scene_9_Road_Construction", Road),
-			("Scene_Last_Pool_Adjustment", () => Script<Scene_Last_Pool_Adjustment>("Scene_Last_Pool_Adjustment")),
+			("Scene_Last_Pool_Adjustment", Lights),
 			("Scene_11", () => Script<Scene_11>("Scene_11")),
 			("LoadingScene", () => Script<LoadingScene>("LoadingScene")),
 		};
@@ -157,6 +157,20 @@ public static class Player
 		return placed;
 	}
 
+	// Buttons that a step switches on start off.
+	static void Off(params string[] buttons)
+	{
+		foreach (var name in buttons)
+			new GameObject(name).AddComponent<tk2dButton>().enabled = false;
+	}
+
+	// Objects that a step grows start at nothing along the axis it grows.
+	static void Ungrown(Vector3 scale, params string[] names)
+	{
+		foreach (var name in names)
+			new GameObject(name).transform.localScale = scale;
+	}
+
 	// The menu: the exit popup wired to its background, the three menu buttons, the click sound,
 	// the palette and the pages that Main opens; the callouts; the turning flare.
 	static void Menu()
@@ -175,6 +189,14 @@ public static class Player
 		new GameObject("flare").AddComponent<RotateFlareHolder>();
 	}
 
+	// The flood water starts transparent, for Water_Ani to fade in.
+	static void Storm()
+	{
+		Script<Scene_2>("Scene_2");
+		foreach (var name in new[] { "waterani", "waterani (1)" })
+			new GameObject(name).AddComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
+	}
+
 	// The truck waits off screen left with its collider off until it has parked; the five poles
 	// stand above the road, their colliders off until the poles before them are loaded.
 	static void Poles()
@@ -183,12 +205,15 @@ public static class Player
 		Placed("Truck_Items", -20f, -1.02f, false).AddComponent<Pole_Collider>();
 		for (int n = 0; n < 5; n++)
 			Placed(n == 0 ? "electric-pole" : $"electric-pole ({n})", -2f + 2f * n, 1f, false).AddComponent<Drag>();
+		GameObject.Find("electric-pole").AddComponent<tk2dButton>().enabled = false;
 	}
 
-	// Each slot Collider-P_n sits where part n lands; the seven parts wait off screen left.
+	// Each slot Collider-P_n sits where part n lands; the seven parts wait off screen left. Only the
+	// first part's and the first window's buttons start on.
 	static void House()
 	{
 		Script<Scene_4>("Scene_4").GetComponent<Scene_4>().clr = palette;
+		Off("p_Btn_2", "p_Btn_3", "p_Btn_4", "p_Btn_5", "p_Btn_6", "p_Btn_7", "p_Btn_2_W", "p_Btn_3_W", "p_Btn_4_W");
 		string[] parts = { "p1", "p2", "p3", "p4", "upper-part-2 (1)", "window-upper-part (1)", "door-upper-part (1)" };
 		float[,] lands = { { -0.05f, 1.33f }, { 3.42f, 0.31f }, { 2.71f, 2.46f }, { -1.27f, 3.27f }, { -0.23f, 2.81f }, { 3.42f, 2.57f }, { -1.11f, 0.55f } };
 		for (int n = 1; n <= 7; n++) {
@@ -199,15 +224,37 @@ public static class Player
 		}
 	}
 
-	// The stone truck waits off screen left, collider off; hidden stones lie on its stretch.
+	// The stone truck waits off screen left, collider off; hidden stones lie on its stretch. Only the
+	// stone truck's centre button starts on; the road layers are not yet laid.
 	static void Road()
 	{
 		Script<Scene_9_Road_Construction>("Scene_9_Road_Construction");
+		Off("Stone_truck_right_button", "Stone_truck_left_button");
+		foreach (var machine in new[] { "Cement", "Layer", "Green" })
+			Off(machine + "_truck_center_button", machine + "_truck_right_button", machine + "_truck_left_button");
+		Ungrown(new Vector3(0f, 1f, 1f), "Road_Layer_2", "Road_Layer_2a", "Road_Layer_3", "Road_Layer_4", "Road_Layer_Front_1", "Road_Layer_Front_2", "Road_Layer_Center");
 		Placed("Truck_Stones", -25f, -0.52f, false).AddComponent<Stone_Collider>();
 		for (int n = 1; n <= 3; n++) {
 			var stone = Placed("road_stone_" + n, -14f + 2f * n, -0.52f, true);
 			stone.tag = "stone";
 			stone.AddComponent<SpriteRenderer>().enabled = false;
 		}
+	}
+
+	// The trench of Scene_6 and Scene_7: the dig and pipe buttons wait for the digger; no mud yet.
+	static void Trench<T>(string name) where T : MonoBehaviour, new()
+	{
+		Script<T>(name);
+		Off("dig_off", "Pipe_Btn");
+		for (int n = 1; n <= 9; n++)
+			Ungrown(new Vector3(1f, 0f, 1f), $"mud ({n})");
+	}
+
+	// The sixteen lights' animators start off, for Lights_On to start.
+	static void Lights()
+	{
+		Script<Scene_Last_Pool_Adjustment>("Scene_Last_Pool_Adjustment");
+		for (int n = 1; n <= 16; n++)
+			new GameObject("w" + n).AddComponent<Animator>().enabled = false;
 	}
 }

@@ -235,8 +235,6 @@ public class JobTests
 	public void Windows_and_door_are_stamped_in_a_chain()
 	{
 		Play.Start(5);
-		for (int w = 2; w <= 4; w++)
-			Play.Obj($"p_Btn_{w}_W").GetComponent<tk2dButton>().enabled = false;
 		for (int w = 1; w <= 4; w++) {
 			Play.Do($"tap p_Btn_{w}_W Window_Active {w}", "wait 1.6");
 			Assert.True(w == 4 || !Play.Button($"p_Btn_{w}_W") && Play.Button($"p_Btn_{w + 1}_W"));
@@ -269,8 +267,6 @@ public class JobTests
 	// The trench of Scene_6 and Scene_7: the digger, two passes of mud, five pipes.
 	static void DigAndLayPipes()
 	{
-		for (int n = 1; n <= 9; n++)
-			Play.Obj($"mud ({n})").transform.localScale = new Vector3(1, 0, 1);
 		Play.Do("tap Digging_Btn Digging_Machine", "wait 2.9");
 		Play.At("Digging_Machine", -5.79, 2.06);
 		Play.Do("tap dig_off Digging_Machine_Btn", "wait 30");
@@ -334,8 +330,6 @@ public class JobTests
 	public void Poles_and_wires_are_set_and_the_lights_come_on()
 	{
 		Play.Start(10);
-		for (int n = 1; n <= 16; n++)
-			Play.Obj("w" + n).GetComponent<Animator>().enabled = false;
 		for (int n = 1; n <= 7; n++)
 			Play.Do("tap Pool_Btn Pool_PlaceMent", "wait 11");
 		for (int n = 5; n <= 8; n++)

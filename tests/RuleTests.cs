@@ -7,29 +7,32 @@ using Xunit;
 public class RuleTests
 {
 	[Fact]
-	public void A_tap_on_a_button_that_a_step_switched_off_runs_nothing()
+	public void A_tap_before_the_step_that_switches_its_button_on_runs_nothing()
 	{
-		Play.Start(4);
-		Play.Do("tap sucker_Btn Sucker_Machine", "wait 0.2", "tap sucker_Btn Sucker_Machine");
-		Play.Printed("sucker_Btn is switched off: nothing happens");
-		Assert.Equal(1, Play.Obj("Scene_3b").GetComponent<Scene_3b>().suck);
+		Play.Start(7);
+		Play.Do("tap dig_off Digging_Machine_Btn", "wait 10");
+		Play.Printed("dig_off is switched off: nothing happens");
+		Assert.Equal(0, Play.Obj("Scene_6").GetComponent<Scene_6>().dig);
+		Assert.Equal(0, Play.Obj("mud (1)").transform.localScale.y, 2);
 	}
 
-	// Each counter set to its last step; one tap more must start no step.
+	// Each counter set to its last step, its button brought in; one tap more must start no step.
 	[Theory]
-	[InlineData(4, "suck", 3, "sucker_Btn", "Sucker_Machine", "round2")]
-	[InlineData(6, "hammer", 2, "Hammer_Btn", "Hammer_Btn", "hammer_up_crack")]
-	[InlineData(7, "dig", 2, "dig_off", "Digging_Machine_Btn", "Digging_Machine")]
-	[InlineData(10, "pool", 7, "Pool_Btn", "Pool_PlaceMent", "Pool_Machine_5")]
-	public void A_counter_past_its_last_step_runs_no_step(int scene, string counter, int last, string button, string message, string moved)
+	[InlineData(4, "", "suck", 3, "sucker_Btn", "Sucker_Machine", "round2")]
+	[InlineData(6, "tap Bench_Btn Bench_Come", "hammer", 2, "Hammer_Btn", "Hammer_Btn", "hammer_up_crack")]
+	[InlineData(7, "tap Digging_Btn Digging_Machine", "dig", 2, "dig_off", "Digging_Machine_Btn", "Digging_Machine")]
+	[InlineData(10, "", "pool", 7, "Pool_Btn", "Pool_PlaceMent", "Pool_Machine_5")]
+	public void A_counter_past_its_last_step_runs_no_step(int scene, string bringIn, string counter, int last, string button, string message, string moved)
 	{
 		Play.Start(scene);
 		var script = Play.Obj(Engine.Scenes[scene].name).Components.First();
 		var count = script.GetType().GetField(counter);
 		count.SetValue(script, last);
-		Play.Do("wait 0.1", $"tap {button} {message}", "wait 40");
+		Play.Do(bringIn, "wait 3");
+		var still = Play.Obj(moved).transform.position;
+		Play.Do($"tap {button} {message}", "wait 40");
 		Assert.Equal(last + 1, count.GetValue(script));
-		Play.At(moved, 0, 0);
+		Assert.Equal(still, Play.Obj(moved).transform.position);
 		Assert.False(Play.Button(button));
 	}
 
