@@ -78,15 +78,15 @@ public class Scene_3b : MonoBehaviour
     /// </summary>
     IEnumerator Sucker_Machine()
     {
-        // Incremented before any wait, so each press picks its step at once even if a later frame
-        // is slow.
+        // Incremented and the button switched off before any wait, so a second press during the
+        // wait is not counted.
         suck++;
+        GameObject.Find("sucker_Btn").GetComponent<tk2dButton>().enabled = false;
 
         yield return new WaitForSeconds(0.1f);
 
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
 
-        GameObject.Find("sucker_Btn").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("Sucker_Btn_G").GetComponent<SpriteRenderer>().enabled = false;
 
         // The three branches differ only in which water layer drains and where the background
@@ -327,12 +327,12 @@ public class Scene_3b : MonoBehaviour
     IEnumerator Truck_Move()
     {
         truck++;
+        GameObject.Find("Truck_Btn").GetComponent<tk2dButton>().enabled = false;
 
         yield return new WaitForSeconds(0.1f);
 
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
 
-        GameObject.Find("Truck_Btn").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("Truck_Btn_G").GetComponent<SpriteRenderer>().enabled = false;
 
         if (truck == 1)

@@ -65,10 +65,11 @@ public class Scene_4 : MonoBehaviour {
 	}
 
 	IEnumerator Placement_Parts(){    
-		// The counter goes up before any wait, so each tap gets its own step even during a running
-		// tween. Parts are placed in a fixed order, 1 to 7, whichever button calls this. Calls
-		// after the seventh match no branch and only play the click.
+		// The counter goes up and that part's button goes off before any wait, so a second tap
+		// during the wait is not counted. Parts are placed in a fixed order, 1 to 7, whichever
+		// button calls this. Calls after the seventh match no branch and only play the click.
 		place += 1;
+		GameObject.Find("p_Btn_" + place).GetComponent<tk2dButton>().enabled = false;
 		yield return new WaitForSeconds(0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
 		if(place == 1){
@@ -357,8 +358,8 @@ public class Scene_4 : MonoBehaviour {
 			iTween.ScaleTo(GameObject.Find("door"),iTween.Hash("x",1.0,"y",1.33,"time",0.7f));
 			yield return new WaitForSeconds(0.7f);
 			GameObject.Find("stamps").GetComponent<AudioSource>().Play();
-			GameObject.Find("p_Btn_4_W").GetComponent<tk2dButton>().enabled = true;
-			GameObject.Find("p_G_4_W").GetComponent<SpriteRenderer>().enabled = true;
+			GameObject.Find("p_Btn_4_W").GetComponent<tk2dButton>().enabled = false;
+			GameObject.Find("p_G_4_W").GetComponent<SpriteRenderer>().enabled = false;
 
 			// The door is the last step. The next button bounces into view and the window button
 			// slides off to the side.

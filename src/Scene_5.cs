@@ -40,13 +40,13 @@ public class Scene_5 : MonoBehaviour {
     }
     IEnumerator Hammer_Btn()
     {
-        // The counter is raised before the first wait, so a second tap during the 0.1 second delay
-        // still counts. Only the values 1 and 2 do anything; any tap after the second leaves the
-        // counter above 2 and runs no branch.
+        // The button is switched off before the first wait, so a second tap during the 0.1 second
+        // delay is not counted. Only the values 1 and 2 do anything; any tap after the second
+        // leaves the counter above 2 and runs no branch.
         hammer++ ;
+        GameObject.Find("Hammer_Btn").GetComponent<tk2dButton>().enabled = false;
         yield return new WaitForSeconds(0.10f);
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
-        GameObject.Find("Hammer_Btn").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("Hammer_G").GetComponent<SpriteRenderer>().enabled = false;
         if (hammer == 1)  {
             iTween.MoveTo(GameObject.Find("hymer_down_crack"), iTween.Hash("x", 10.14f, "y", -0.62f, "time", 2.7f, "easetype", iTween.EaseType.linear, "islocal", true));

@@ -42,7 +42,7 @@ public class Scene_6 : MonoBehaviour
     /// </summary>
     IEnumerator Digging_Machine()
     {
-        // This 0.1 s delay before the click and button changes is repeated in every handler.
+        // This 0.1 s delay before the click is repeated in every handler.
         yield return new WaitForSeconds(0.1f);
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
         GameObject.Find("Digging_Btn").GetComponent<tk2dButton>().enabled=false;
@@ -56,17 +56,17 @@ public class Scene_6 : MonoBehaviour
     }
 
     /// <summary>
-    /// One dig pass per tap. The counter goes up before the first yield, so a second tap arriving
-    /// during the 0.1 s delay would already see the new value.
+    /// One dig pass per tap. The button is switched off before the first yield, so a second tap
+    /// arriving during the 0.1 s delay is not counted.
     /// </summary>
     IEnumerator Digging_Machine_Btn()
     {
         dig=dig+1;
-        yield return new WaitForSeconds(0.1f);
-        GameObject.Find("clicks").GetComponent<AudioSource>().Play();
-        // Disabling the button here, before any long wait, keeps a tap from starting a second
+        // Disabling the button here, before any wait, keeps a tap from starting a second
         // overlapping pass while this one is still running.
         GameObject.Find("dig_off").GetComponent<tk2dButton>().enabled=false;
+        yield return new WaitForSeconds(0.1f);
+        GameObject.Find("clicks").GetComponent<AudioSource>().Play();
         GameObject.Find("dig_G").GetComponent<SpriteRenderer>().enabled=false;
         GameObject.Find("dig_on").GetComponent<SpriteRenderer>().enabled=true;
         // First pass: five identical cycles that step right along x from -5.79 to -3.41, each
@@ -221,10 +221,10 @@ public class Scene_6 : MonoBehaviour
     IEnumerator Pipe_Machine()
     {
         pipe=pipe+1;
+         GameObject.Find("Pipe_Btn").GetComponent<tk2dButton>().enabled=false;
          yield return new WaitForSeconds(0.1f);
 	  GameObject.Find("clicks").GetComponent<AudioSource>().Play();
 	  GameObject.Find("Pipe_G").GetComponent<SpriteRenderer>().enabled=false;
-         GameObject.Find("Pipe_Btn").GetComponent<tk2dButton>().enabled=false;
         // Section order is fixed by the counter, not by position: "Pipe_Machine (1)" first, then
         // "Pipe_Machine", then (2), (3) and (4). Renaming these objects in the scene breaks the
         // order, because GameObject.Find looks them up by exact name.

@@ -57,13 +57,14 @@ public class Scene_7 : MonoBehaviour {
 	/// </summary>
 	IEnumerator Digging_Machine_Btn()
 	{
-		// The counter goes up before the first yield, so the count for this tap is fixed at once.
+		// The counter goes up and the button goes off before the first yield, so a second tap
+		// during the 0.1 s wait is not counted.
 		dig++;
-		yield return new WaitForSeconds(0.1f);
-		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
 		// The dig button stays disabled for the whole sequence and is only turned back on at the
 		// end of tap 1, so the count can't go up while an animation is still running.
 		GameObject.Find("dig_off").GetComponent<tk2dButton>().enabled = false;
+		yield return new WaitForSeconds(0.1f);
+		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
 		GameObject.Find("dig_G").GetComponent<SpriteRenderer>().enabled = false;
 		
 		GameObject.Find("dig_on").GetComponent<SpriteRenderer>().enabled = true;
@@ -305,11 +306,11 @@ public class Scene_7 : MonoBehaviour {
 		// at the end, so segments can only be laid one at a time. A count above 5 only disables
 		// the button and the glow.
 		pipe++;
+		GameObject.Find("Pipe_Btn").GetComponent<tk2dButton>().enabled = false;
 		yield return new WaitForSeconds(0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
 		//---------------//
 		GameObject.Find("Pipe_G").GetComponent<SpriteRenderer>().enabled = false;
-		GameObject.Find("Pipe_Btn").GetComponent<tk2dButton>().enabled = false;
 		
 		
 		

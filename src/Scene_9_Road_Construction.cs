@@ -31,11 +31,11 @@ public class Scene_9_Road_Construction : MonoBehaviour
 	/// </summary>
 	IEnumerator Stone_Layer_Center_Button ()
 	{
-		// Each step waits 0.1 s before playing the click and disabling its button. A second tap
-		// inside that window can start the coroutine twice.
+		// Each step switches its button off at once, then waits 0.1 s before playing the click. A
+		// second tap inside that window finds the button off.
+		GameObject.Find ("Stone_truck_center_button").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("Stone_truck_center_button").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("Stone_truck_center_button_G").GetComponent<SpriteRenderer> ().enabled = false;
 		// The tyre coroutine is started before the truck move, but it waits its own 0.1 s, so the
 		// wheels and truck sound begin just after the truck starts moving.
@@ -53,9 +53,9 @@ public class Scene_9_Road_Construction : MonoBehaviour
 
 	IEnumerator Stone_Layer_Right_Button ()
 	{
+		GameObject.Find ("Stone_truck_right_button").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("Stone_truck_right_button").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("Stone_truck_right_button_G").GetComponent<SpriteRenderer> ().enabled = false;
 		// The truck's BoxCollider is switched on only from this step onward. Anything in the scene
 		// that reacts to it stays inactive until the truck starts its run.
@@ -82,9 +82,9 @@ public class Scene_9_Road_Construction : MonoBehaviour
 
 	IEnumerator Stone_Layer_Left_Button ()
 	{
+		GameObject.Find ("Stone_truck_left_button").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("Stone_truck_left_button").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("Stone_truck_left_button_G").GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		StartCoroutine (Tyre_Stone ());
@@ -111,9 +111,9 @@ public class Scene_9_Road_Construction : MonoBehaviour
 
 	IEnumerator Cement_Layer_Center_Button ()
 	{
+		GameObject.Find ("Cement_truck_center_button").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("Cement_truck_center_button").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("Cement_truck_center_button_G").GetComponent<SpriteRenderer> ().enabled = false;
 		StartCoroutine (Tyre_Cement ());
 		iTween.MoveTo(GameObject.Find("Cement_Truck"),iTween.Hash("x",-10.3f,"y",-1.05f,"time",1.5f, "easetype", iTween.EaseType.linear, "islocal", true));
@@ -125,9 +125,9 @@ public class Scene_9_Road_Construction : MonoBehaviour
 
 	IEnumerator Cement_Layer_Right_Button ()
 	{
+		GameObject.Find ("Cement_truck_right_button").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("Cement_truck_right_button").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("Cement_truck_right_button_G").GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		StartCoroutine (Tyre_Cement ());
@@ -144,9 +144,9 @@ public class Scene_9_Road_Construction : MonoBehaviour
 
 	IEnumerator Cement_Layer_Left_Button ()
 	{
+		GameObject.Find ("Cement_truck_left_button").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("Cement_truck_left_button").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("Cement_truck_left_button_G").GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		StartCoroutine (Tyre_Cement ());
@@ -167,9 +167,9 @@ public class Scene_9_Road_Construction : MonoBehaviour
 	}
 	IEnumerator Truck_Layer_Center_Button ()
 	{
+		GameObject.Find ("Layer_truck_center_button").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("Layer_truck_center_button").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("Layer_truck_center_button_G").GetComponent<SpriteRenderer> ().enabled = false;
 		StartCoroutine (Tyre_Layer ());
 		iTween.MoveTo(GameObject.Find("Truck_layer"),iTween.Hash("x",-11.79f,"y",-0.93f,"time",1.5f, "easetype", iTween.EaseType.linear, "islocal", true));
@@ -181,9 +181,9 @@ public class Scene_9_Road_Construction : MonoBehaviour
 
 	IEnumerator Truck_Layer_Right_Button ()
 	{
+		GameObject.Find ("Layer_truck_right_button").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("Layer_truck_right_button").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("Layer_truck_right_button_G").GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		StartCoroutine (Tyre_Layer ());
@@ -198,9 +198,9 @@ public class Scene_9_Road_Construction : MonoBehaviour
 
 	IEnumerator Truck_Layer_Left_Button ()
 	{
+		GameObject.Find ("Layer_truck_left_button").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("Layer_truck_left_button").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("Layer_truck_left_button_G").GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		StartCoroutine (Tyre_Layer ());
@@ -213,17 +213,17 @@ public class Scene_9_Road_Construction : MonoBehaviour
 		iTween.MoveTo (GameObject.Find ("TruckLayer_Button"), iTween.Hash ("x", -6.3f, "y", -5.6f, "time", 2.7f, "easetype", iTween.EaseType.linear, "islocal", true));
 		iTween.MoveTo (GameObject.Find ("TruckGreen_Button"), iTween.Hash ("x", -6.3f, "y", -1.69f, "time", 2.7f, "easetype", iTween.EaseType.linear, "islocal", true));
 		StartCoroutine (Tyre_Layer_Stop ());
-		// Unlike the other left steps, this one enables the green center button right away, with
-		// no wait for the button slide. The button can be pressed while its menu button is still
-		// moving in.
+		// Like the other left steps, this waits 2.9 s, past the 2.7 s slide, before the green
+		// center button is enabled.
+		yield return new WaitForSeconds (2.9f);
 		GameObject.Find ("Green_truck_center_button").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("Green_truck_center_button_G").GetComponent<SpriteRenderer> ().enabled = true;
 	}
 	IEnumerator Green_Layer_Center_Button ()
 	{
+		GameObject.Find ("Green_truck_center_button").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("Green_truck_center_button").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("Green_truck_center_button_G").GetComponent<SpriteRenderer> ().enabled = false;
 		StartCoroutine (Tyre_Green ());
 		iTween.MoveTo(GameObject.Find("Green_Machine"),iTween.Hash("x",-14.23f,"y",-1.3f,"time",1.5f, "easetype", iTween.EaseType.linear, "islocal", true));
@@ -235,9 +235,9 @@ public class Scene_9_Road_Construction : MonoBehaviour
 
 	IEnumerator Green_Layer_Right_Button ()
 	{
+		GameObject.Find ("Green_truck_right_button").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("Green_truck_right_button").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("Green_truck_right_button_G").GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		StartCoroutine (Tyre_Green ());
@@ -255,9 +255,9 @@ public class Scene_9_Road_Construction : MonoBehaviour
 
 	IEnumerator Green_Layer_Left_Button ()
 	{
+		GameObject.Find ("Green_truck_left_button").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find("clicks").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("Green_truck_left_button").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("Green_truck_left_button_G").GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 		StartCoroutine (Tyre_Green ());

@@ -46,13 +46,14 @@ public class Scene_Last_Pool_Adjustment : MonoBehaviour
         // The count goes up before the first wait, so the branch below is chosen from the new
         // value: the first run plays step 1.
         pool++;
+        // The button and its Pool_G graphic stay disabled until the chosen branch turns them back
+        // on; a count above 7 matches no branch, so they then stay disabled. The button goes off
+        // before the wait, so a second tap during it is not counted.
+        GameObject.Find("Pool_Btn").GetComponent<tk2dButton>().enabled = false;
         yield return new WaitForSeconds(0.1f);
         // GameObject.Find returns only active objects, so every name used here must match an
         // active object exactly or GetComponent is called on null.
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
-        // The button and its Pool_G graphic stay disabled until the chosen branch turns them back
-        // on; a count above 7 matches no branch, so they then stay disabled.
-        GameObject.Find("Pool_Btn").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("Pool_G").GetComponent<SpriteRenderer>().enabled = false;
         if (pool == 1)
         {

@@ -187,14 +187,14 @@ public class JobTests
 		Play.Start(4);
 		Play.Do("wait 0.1");
 		foreach (var wait in new[] { "wait 22", "wait 22", "wait 33" })
-			Play.Do("tap sucker_Btn Sucker_Machine", wait);
+			Play.Do("tap sucker_Btn Sucker_Machine", "tap sucker_Btn Sucker_Machine", wait);
 		for (int n = 1; n <= 3; n++) {
 			Assert.Equal(0, Play.Obj("water_Layer_" + n).transform.localScale.x, 2);
 			Assert.Equal(0, Play.Obj("water_Layer_" + n).GetComponent<SpriteRenderer>().color.a, 2);
 		}
 		Play.At("round2", -13.3, 3);
 		foreach (var wait in new[] { "wait 6", "wait 3", "wait 11.5", "wait 5.6" })
-			Play.Do("tap Truck_Btn Truck_Move", wait);
+			Play.Do("tap Truck_Btn Truck_Move", "tap Truck_Btn Truck_Move", wait);
 		Play.At("stone_onRoad", 22.79, -2.41);
 		Play.At("Next", -6, -1.5);
 		Play.Leads("Next Next_Btn", 5, "Scene_4");
@@ -207,7 +207,7 @@ public class JobTests
 		string[] parts = { "p1", "p2", "p3", "p4", "upper-part-2 (1)", "window-upper-part (1)", "door-upper-part (1)" };
 		double[,] lands = { { -0.05, 1.33 }, { 3.42, 0.31 }, { 2.71, 2.46 }, { -1.27, 3.27 }, { -0.23, 2.81 }, { 3.42, 2.57 }, { -1.11, 0.55 } };
 		for (int n = 1; n <= 7; n++) {
-			Play.Do($"tap p_Btn_{n} Placement_Parts", "wait 2.9");
+			Play.Do($"tap p_Btn_{n} Placement_Parts", $"tap p_Btn_{n} Placement_Parts", "wait 2.9");
 			Play.At(parts[n - 1], -2.52, -0.17);
 			Play.Do($"drag \"{parts[n - 1]}\" Collider-P_{n}", "wait 2.9");
 			Play.At(parts[n - 1], lands[n - 1, 0], lands[n - 1, 1]);
@@ -252,7 +252,8 @@ public class JobTests
 		Play.Start(6);
 		Play.Do("tap Bench_Btn Bench_Come", "wait 2.9");
 		Play.At("bench_paste", 7.33, 0.98);
-		Play.Do("tap Hammer_Btn Hammer_Btn", "wait 10", "tap Hammer_Btn Hammer_Btn", "wait 10");
+		// A double tap counts once: the button is off until the hammer is back.
+		Play.Do("tap Hammer_Btn Hammer_Btn", "tap Hammer_Btn Hammer_Btn", "wait 10", "tap Hammer_Btn Hammer_Btn", "wait 10");
 		Assert.Equal(0, Play.Obj("crack_down").transform.localScale.x, 2);
 		Assert.Equal(0, Play.Obj("crack_up").transform.localScale.x, 2);
 		Play.Do("tap Shop_Btn Shop_Position", "wait 5.6");
@@ -269,13 +270,13 @@ public class JobTests
 	{
 		Play.Do("tap Digging_Btn Digging_Machine", "wait 2.9");
 		Play.At("Digging_Machine", -5.79, 2.06);
-		Play.Do("tap dig_off Digging_Machine_Btn", "wait 30");
+		Play.Do("tap dig_off Digging_Machine_Btn", "tap dig_off Digging_Machine_Btn", "wait 30");
 		Assert.Equal(1, Play.Obj("mud (5)").transform.localScale.y, 2);
 		Assert.Equal(0, Play.Obj("mud (6)").transform.localScale.y, 2);
 		Play.Do("tap dig_off Digging_Machine_Btn", "wait 25");
 		Assert.Equal(1, Play.Obj("mud (9)").transform.localScale.y, 2);
 		for (int n = 1; n <= 5; n++)
-			Play.Do("tap Pipe_Btn Pipe_Machine", "wait 7.4");
+			Play.Do("tap Pipe_Btn Pipe_Machine", "tap Pipe_Btn Pipe_Machine", "wait 7.4");
 		Assert.False(Play.Sprite("pipe_in_machine_4"));
 		Assert.False(Play.Button("Pipe_Btn"));
 	}
@@ -331,7 +332,7 @@ public class JobTests
 	{
 		Play.Start(10);
 		for (int n = 1; n <= 7; n++)
-			Play.Do("tap Pool_Btn Pool_PlaceMent", "wait 11");
+			Play.Do("tap Pool_Btn Pool_PlaceMent", "tap Pool_Btn Pool_PlaceMent", "wait 11");
 		for (int n = 5; n <= 8; n++)
 			Assert.True(Play.Sprite($"electric-pole ({n})_p") && !Play.Sprite($"electric-pole ({n})_m"));
 		for (int n = 5; n <= 7; n++)
