@@ -131,7 +131,7 @@ public class Scene_2 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("Forward_Btn"),iTween.Hash("y", 0,"time",2.7f,"easetype",iTween.EaseType.linear,"islocal",true));
 		iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",9.51f,"y", 0, "time",12.7f,"easetype",iTween.EaseType.linear,"islocal",true));
 		yield return new WaitForSeconds (12.7f);
-		iTween.MoveTo(GameObject.Find("Back_Btn"),iTween.Hash("x", 10.7f, "y", 4.27f, "time",2.7f,"easetype",iTween.EaseType.linear,"islocal",true));;
+		iTween.MoveTo(GameObject.Find("Back_Btn"),iTween.Hash("x", 10.7f, "y", 4.27f, "time",2.7f,"easetype",iTween.EaseType.linear,"islocal",true));
 	}
 
 	IEnumerator Back_Btn(){

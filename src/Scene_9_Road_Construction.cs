@@ -13,7 +13,7 @@ public class Scene_9_Road_Construction : MonoBehaviour
 	{
 		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BottomLeft);
 		Camera.main.aspect = 1.5f;
-		iTween.ShakeRotation(GameObject.Find("stone (1)"), iTween.Hash(new object[]{"z",2f,"time",1.2f, "easetype", iTween.EaseType.linear, "islocal", true,"looptype", iTween.LoopType.pingPong}));
+		iTween.ShakeRotation(GameObject.Find("stone (1)"), iTween.Hash("z",2f,"time",1.2f, "easetype", iTween.EaseType.linear, "islocal", true,"looptype", iTween.LoopType.pingPong));
 	}
 
 	void Update()
@@ -71,7 +71,7 @@ public class Scene_9_Road_Construction : MonoBehaviour
 		// earlier tween of the same type on that object, so calls added here should be checked
 		// against the ones in Start.
 		iTween.MoveTo(GameObject.Find("stone (1)"),iTween.Hash("x",1.87f,"y",-0.64f,"time",1.2f, "easetype", iTween.EaseType.linear, "islocal", true,"looptype", iTween.LoopType.loop));
-		iTween.ShakeRotation(GameObject.Find("stone (1)"), iTween.Hash(new object[]{"z",2f,"time",1.2f, "easetype", iTween.EaseType.linear, "islocal", true,"looptype", iTween.LoopType.pingPong}));
+		iTween.ShakeRotation(GameObject.Find("stone (1)"), iTween.Hash("z",2f,"time",1.2f, "easetype", iTween.EaseType.linear, "islocal", true,"looptype", iTween.LoopType.pingPong));
 		// This wait equals the 6.7 s tween time. If it were shorter, the left button would appear
 		// while the truck is still moving.
 		yield return new WaitForSeconds (6.7f);
