@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One test a job of ../shared/JOBS.md, played as the player plays it.
+// One test for each thing the game offers, played as the player plays it.
 public class JobTests
 {
 	const string Store = "https://play.google.com/store/apps/details?id=com.example.househelper";

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The rules the jobs rest on: steps in order and once, counters that stop, picks and matches.
+// The rules the game rests on: steps in order and once, counters that stop, picks and matches.
 public class RuleTests
 {
 	[Fact]
